@@ -1,0 +1,22 @@
+using UnityEngine;
+
+namespace GoogleMobileAds.Api {
+  /// <summary>
+  /// The gender enum.
+  /// </summary>
+  public enum Gender {
+    /// <summary>
+    /// Unknown
+    /// </summary>
+    Unknown = 0,
+    /// <summary>
+    /// Male
+    /// </summary>
+    Male = 1,
+    /// <summary>
+    /// Female
+    /// </summary>
+    Female = 2,
+  }
+
+}
