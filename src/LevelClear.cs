@@ -46,6 +46,8 @@ public class LevelClear : MonoBehaviour {
 				
 			}
 			if(GUI.Button(new Rect(SW * .60f, SH * 0.5f,SH* 0.30f, SH* 0.12f), "Next")) {
+				AudioListener.volume = 1;
+				Application.LoadLevel(Application.loadedLevel + 1);
 				
 				
 			}
@@ -68,6 +70,8 @@ public class LevelClear : MonoBehaviour {
 					
 				}
 				if(GUI.Button(new Rect(SW * .60f, SH * 0.5f,SH* 0.30f, SH* 0.12f), "Menu")) {
+					AudioListener.volume = 1;
+					Application.LoadLevel(0);
 					
 					
 				}

@@ -83,4 +83,22 @@ public class GameTests {
 		Assert.Equal(50, GameObject.FindGameObjectsWithTag("Enemy")[0].GetComponent<Status>().health);
 		Assert.Contains("sound hit at (0, 1, 5)", screen);
 	}
+
+	[Fact]
+	public void LevelClearButtonsLoadTheNextLevelOrTheMenu() {
+		PlayerPrefs.values.Remove("level1cleared");
+		Start(8);
+		string screen = Run("shoot Enemy", "shoot Enemy");
+		Assert.Contains("GUI.Button (768, 360, 216, 86) \"Next\"", screen);
+		Assert.Contains("\"Restar\"", screen);
+		Assert.Equal("true", PlayerPrefs.values["level1cleared"]);
+		Run("click 800 400");
+		Assert.Equal(9, Application.loadedLevel);
+
+		Start(8);
+		screen = Run("shoot girl", "shoot girl");
+		Assert.Contains("GUI.Button (768, 360, 216, 86) \"Menu\"", screen);
+		Run("click 800 400");
+		Assert.Equal(0, Application.loadedLevel);
+	}
 }
