@@ -77,7 +77,7 @@ public static class Host {
 		AS_Bullet bullet = new GameObject("Bullet").AddComponent<AS_Bullet>();
 		bullet.Damage = 50;
 		bullet.HitForce = 10;
-		foreach (GameObject go in GameObject.scene.ToArray()) {
+		foreach (GameObject go in GameObject.scene) {
 			Hit_Body part = go.GetComponent<Hit_Body>();
 			if (part && part.RootObject == targets[0]) {
 				part.OnHit(new RaycastHit { point = new Vector3(0, 1, 5) }, bullet);

@@ -15,11 +15,8 @@ public class GameTests {
 	}
 
 	static string Start(int scene) {
-		StringWriter output = new StringWriter();
-		Console.SetOut(output);
 		Host.Load(scene);
-		Host.Frame();
-		return output.ToString();
+		return Run("frame");
 	}
 
 	static int Count(string screen, string text) {
