@@ -90,7 +90,7 @@ public static class Host {
 		GameObject.scene.Clear();
 		Application.requestedLevel = -1;
 		Application.loadedLevel = index;
-		Application.loadedLevelName = index >= 2 && index <= 7 ? "Level" + (index - 1) : "Scene" + index;
+		Application.loadedLevelName = "Scene" + index;
 		started = false;
 		if (index == 1) {
 			levels select = new GameObject("levels").AddComponent<levels>();
@@ -98,6 +98,7 @@ public static class Host {
 			select.bg = new Texture { name = "bg" };
 			select.Lock = new Texture { name = "Lock" };
 		} else if (index >= 2 && index <= 7) {
+			Application.loadedLevelName = "Level" + (index - 1);
 			GameObject player = new GameObject("Player");
 			gameplaynew game = new GameObject("gameplaynew").AddComponent<gameplaynew>();
 			game.deercount = 1;
