@@ -13,7 +13,7 @@ public class gameplaynew : MonoBehaviour {
 	public bool isgamesucradd=true;
 	public bool isgamveoveradd=true;
 	float SW = Screen.width;
-	float SH = Screen.width;
+	float SH = Screen.height;
 	public GUISkin myskin;
 	// Use this for initialization
 	void Start () {

@@ -44,18 +44,18 @@ public class GameTests {
 		Start(2);
 		GameObject player = GameObject.scene.Find(go => go.name == "Player");
 		string screen = Run("shoot Enemy", "shoot Enemy", "frame", "frame");
-		Assert.Contains("GUI.Box (384, 128, 512, 512) style 0", screen);
+		Assert.Contains("GUI.Box (384, 72, 512, 288) style 0", screen);
 		Assert.Equal(1, PlayerPrefs.GetInt("Level1"));
 		Assert.False(player.GetComponent<FPSInputController>().enabled);
 		Assert.False(player.GetComponent<FPSController>().enabled);
 		Assert.Equal(1, Count(screen, "AdController"));
-		Run("click 600 500");
+		Run("click 600 280");
 		Assert.Equal(0, Application.loadedLevel);
 
 		Start(2);
 		screen = Run("shoot girl", "shoot girl");
-		Assert.Contains("GUI.Box (384, 128, 512, 512) style 1", screen);
-		screen = Run("click 600 300");
+		Assert.Contains("GUI.Box (384, 72, 512, 288) style 1", screen);
+		screen = Run("click 600 180");
 		Assert.Contains("loaded scene 2 (Level1)", screen);
 	}
 
