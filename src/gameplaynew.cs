@@ -34,11 +34,11 @@ public class gameplaynew : MonoBehaviour {
 
 
 	void Update () {
-		GameObject[] GO= GameObject.FindGameObjectsWithTag("girl");
-		GameObject[] GO2= GameObject.FindGameObjectsWithTag("Enemy");
+		GameObject[] girls= GameObject.FindGameObjectsWithTag("girl");
+		GameObject[] enemies= GameObject.FindGameObjectsWithTag("Enemy");
 		// Win needs every enemy gone and at least deercount "girl"-tagged objects left. The loss
 		// check below needs fewer than deercount, so the two never hold together.
-		if(GO2.Length==0 && GO.Length >= deercount)//--------will check total number of deers are there  or not
+		if(enemies.Length==0 && girls.Length >= deercount)//--------will check total number of deers are there  or not
 		{
 			// Update keeps firing while the state holds, so the flag limits the ad load to once
 			// per scene load.
@@ -54,7 +54,7 @@ public class gameplaynew : MonoBehaviour {
 			pause.escape=false;
 
 		}
-		if( GO.Length < deercount)//--------will check total number of deers are there  or not
+		if( girls.Length < deercount)//--------will check total number of deers are there  or not
 		{
 			if(isgamveoveradd==true)
 			{
