@@ -91,10 +91,9 @@ public class gameplaynew : MonoBehaviour {
 
 		if (gamesuc == true){
 
-			string currentlevel =Application.loadedLevelName;
 			// The key is the scene name, written again on every GUI pass while won. levels reads
 			// "Level1" to "Level6", so scene names must match for unlocks to work.
-			PlayerPrefs.SetInt(currentlevel,1);
+			PlayerPrefs.SetInt(Application.loadedLevelName,1);
 			fps.enabled = false;
 			fps2.enabled = false;
 			GUI.Box(new Rect(SW * 0.3f,SH * 0.1f,SW * 0.4f,SH * 0.4f),string.Empty,myskin.customStyles[0]);
